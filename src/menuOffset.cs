@@ -1,0 +1,43 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class menuOffset : MonoBehaviour {
+
+    public GameObject VRcam;
+    private float moveMenuX;
+    private float moveMenuY;
+    private float moveMenuZ;
+
+    bool wait;
+    public float waitToMove;
+    // Use this for initialization
+    void Start () {
+        wait = false;
+        // Puts the camera at the origin with no rotation before the menu starts following it.
+        VRcam.transform.position = new Vector3(0,0,0);
+        VRcam.transform.localEulerAngles = new Vector3(0, 0, 0);
+
+        StartCoroutine(moveTargeting());
+    }
+	
+	void FixedUpdate () {
+        moveMenuX = VRcam.transform.localRotation.eulerAngles.x;
+        moveMenuY = VRcam.transform.localRotation.eulerAngles.y;
+        moveMenuZ = VRcam.transform.localRotation.eulerAngles.z;
+
+        if (wait)
+        {
+            // The menu keeps its own rotation until the delay passes, then copies the camera's,
+            // roll included.
+            transform.localEulerAngles = new Vector3(moveMenuX, moveMenuY, moveMenuZ);
+        }
+	}
+
+    IEnumerator moveTargeting()
+    {
+        // waitToMove is in seconds of scaled game time.
+        yield return new WaitForSeconds(waitToMove);
+        wait = true;
+    }
+}
