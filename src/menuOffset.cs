@@ -9,11 +9,11 @@ public class menuOffset : MonoBehaviour {
     private float moveMenuY;
     private float moveMenuZ;
 
-    bool wait;
+    bool follow;
     public float waitToMove;
     // Use this for initialization
     void Start () {
-        wait = false;
+        follow = false;
         // Puts the camera at the origin with no rotation before the menu starts following it.
         VRcam.transform.position = new Vector3(0,0,0);
         VRcam.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -26,7 +26,7 @@ public class menuOffset : MonoBehaviour {
         moveMenuY = VRcam.transform.localRotation.eulerAngles.y;
         moveMenuZ = VRcam.transform.localRotation.eulerAngles.z;
 
-        if (wait)
+        if (follow)
         {
             // The menu keeps its own rotation until the delay passes, then copies the camera's,
             // roll included.
@@ -38,6 +38,6 @@ public class menuOffset : MonoBehaviour {
     {
         // waitToMove is in seconds of scaled game time.
         yield return new WaitForSeconds(waitToMove);
-        wait = true;
+        follow = true;
     }
 }
