@@ -15,8 +15,8 @@ public class menuOffset : MonoBehaviour {
     void Start () {
         follow = false;
         // Puts the camera at the origin with no rotation before the menu starts following it.
-        VRcam.transform.position = new Vector3(0,0,0);
-        VRcam.transform.localEulerAngles = new Vector3(0, 0, 0);
+        VRcam.transform.position = Vector3.zero;
+        VRcam.transform.localEulerAngles = Vector3.zero;
 
         StartCoroutine(moveTargeting());
     }

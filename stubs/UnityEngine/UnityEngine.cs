@@ -15,6 +15,7 @@ public struct Vector3
 {
     public float x, y, z;
     public Vector3(float x, float y, float z = 0) => (this.x, this.y, this.z) = (x, y, z);
+    public static Vector3 zero => new();
     public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
     public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
 }
